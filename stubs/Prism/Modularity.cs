@@ -27,25 +27,19 @@ namespace Microsoft.Practices.Prism.Modularity
     }
 
     /// <summary>
-    /// Describes a module: its name, type, where its assembly lies and when it is initialized.
+    /// Describes a module: its type, where its assembly lies and when it is initialized.
     /// </summary>
     public class ModuleInfo
     {
         /// <summary>
         /// Constructor
         /// </summary>
-        /// <param name="name">The module's name</param>
+        /// <param name="name">The module's name; nothing here reads it</param>
         /// <param name="type">The module's assembly-qualified type name</param>
         public ModuleInfo(string name, string type)
         {
-            ModuleName = name;
             ModuleType = type;
         }
-
-        /// <summary>
-        /// Gets the module's name
-        /// </summary>
-        public string ModuleName { get; private set; }
 
         /// <summary>
         /// Gets the module's assembly-qualified type name
