@@ -56,11 +56,9 @@ namespace ForegoundIssueTest.Common.Shared
         /// </summary>
         public void Dispose()
         {
-            {
-                // Dispose always delegates to the derived class; nothing here tracks whether it
-                // already ran, so a second call runs OnDispose again.
-                OnDispose();
-            }
+            // Dispose always delegates to the derived class; nothing here tracks whether it
+            // already ran, so a second call runs OnDispose again.
+            OnDispose();
         }
 
         /// <summary>
