@@ -20,10 +20,7 @@ namespace Microsoft.Practices.Prism.Modularity
     public enum InitializationMode
     {
         /// <summary>At startup.</summary>
-        WhenAvailable,
-
-        /// <summary>When it is asked for.</summary>
-        OnDemand
+        WhenAvailable
     }
 
     /// <summary>
@@ -47,7 +44,7 @@ namespace Microsoft.Practices.Prism.Modularity
         public string ModuleType { get; private set; }
 
         /// <summary>
-        /// Gets/sets the file URI of the module's assembly; null when it is loaded by name
+        /// Gets/sets the file URI of the module's assembly
         /// </summary>
         public string Ref { get; set; }
 

@@ -1,6 +1,5 @@
 // Stand-in for Prism 4, which no registry here serves: the start-up sequence on a Unity container.
 using System;
-using System.Linq;
 using System.Reflection;
 using System.Windows;
 using Microsoft.Practices.Prism.Modularity;
@@ -29,12 +28,9 @@ namespace Microsoft.Practices.Prism.UnityExtensions
             Container.RegisterInstance<IRegionManager>(new RegionManager());
             CreateShell();
 
-            foreach (var module in catalog.Modules.Where(m => m.InitializationMode == InitializationMode.WhenAvailable))
+            foreach (var module in catalog.Modules)
             {
-                // A module whose assembly or type can't be found makes Run throw.
-                var type = Type.GetType(module.ModuleType,
-                    name => module.Ref == null ? Assembly.Load(name) : Assembly.LoadFrom(new Uri(module.Ref).LocalPath),
-                    null, true);
+                var type = Type.GetType(module.ModuleType, name => Assembly.LoadFrom(new Uri(module.Ref).LocalPath), null, true);
                 ((IModule)Container.Resolve(type)).Initialize();
             }
         }
